@@ -6,6 +6,8 @@ using UnityEngine.UI;
 
 public class UnityAdsSample : MonoBehaviour
 {
+    private bool waiting;
+
     // Start is called before the first frame update
     private void Start()
     {
@@ -21,11 +23,12 @@ public class UnityAdsSample : MonoBehaviour
 
     public void ShowUnityVideo()
     {
-        StartCoroutine(ShowAdWhenReady());
+        if (!waiting) StartCoroutine(ShowAdWhenReady());
     }
 
     private IEnumerator ShowAdWhenReady()
     {
+        waiting = true;
         while (!Advertisement.isReady())
         {
             // Waits one frame before checking readiness again, so the ad shows only once the
@@ -33,6 +36,7 @@ public class UnityAdsSample : MonoBehaviour
             yield return null;
         }
 
+        waiting = false;
         Advertisement.Show();
     }
 }

@@ -1,7 +1,6 @@
 using UnityEngine.Advertisements;
 using Xunit;
 
-// One class: stand-ins keep static state.
 public class ParkingTests
 {
 	[Fact]
